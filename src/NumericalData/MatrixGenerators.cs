@@ -1,0 +1,283 @@
+using System;
+using System.Linq;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Control;
+using Microsoft.FSharp.Collections;
+
+namespace NumericalData
+{
+    using System.Threading;
+
+    [Serializable]
+    public class MatrixGenerators<a> where a : Matrix, new()
+    {
+        /// <summary>
+        /// Generation starts at once in the background; the caller cancels it through the returned
+        /// source, and exactly one of success, fail or cancel is then invoked.
+        /// </summary>
+        public static CancellationTokenSource AsyncMatrixGenerate(int dim, double avg, Func<int, double, a> genMethod, Action<a> asyncSuccess, Action<Exception> asyncFail, Action<OperationCanceledException> asyncCancel)
+        {
+            var success = FuncConvert.  FromAction(asyncSuccess);
+            var fail = FuncConvert.FromAction(asyncFail);
+            var cancel = FuncConvert.FromAction(asyncCancel);
+
+            var mReturnFunction = FuncConvert
+                .FromFunc((Tuple<int, double> args) => ExtraTopLevelOperators.DefaultAsyncBuilder
+                    .Delay(FuncConvert.FromFunc((Unit _) => ExtraTopLevelOperators.DefaultAsyncBuilder
+                        .Return(genMethod(args.Item1, args.Item2)))));
+
+            var builder = ExtraTopLevelOperators.DefaultAsyncBuilder;
+
+            // Delay keeps genMethod from running until the async workflow starts, rather than
+            // while it is being built.
+            FSharpAsync<a> generateTask = builder
+                .Delay(FuncConvert.FromFunc((Unit _) => builder.ReturnFrom(mReturnFunction.Invoke(Tuple.Create(dim, avg)))));
+
+            FSharpAsync<a> cancelable = FSharpAsync
+                .TryCancelled(generateTask, cancel);
+
+            var cancelogod = new CancellationTokenSource();
+            
+            // The token is passed so that Cancel on the returned source reaches the workflow;
+            // cancellation is only observed between async steps, not inside genMethod.
+            FSharpAsync.StartWithContinuations(cancelable, success, fail, cancel, FSharpOption<CancellationToken>.Some(cancelogod.Token));
+
+            return cancelogod;
+            
+        }
+
+        internal static a MatrixGenerator(int dim, double avg, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Random, FSharpFunc<double, double>>>> elemGenerator)
+        {
+            // A new Random is seeded from the clock on every call, so two calls in quick
+            // succession can yield identical matrices.
+            Random rnd = new Random();
+            a matrToReturn = new a();
+
+            matrToReturn.InnerArray = (from i in Enumerable.Range(0, dim)
+                                       select (from j in Enumerable.Range(0, dim)
+                                               select elemGenerator.Invoke(i).Invoke(j).Invoke(rnd).Invoke(avg)).ToArray()).ToArray();
+
+            return matrToReturn;
+        }
+
+
+        //Метод создает единичную матрицу
+        public static a IdentityMatrix(int dim)
+        {
+            return MatrixGenerator(dim, 0.0, FuncConvert
+                .FromFunc((int i) => FuncConvert
+                    .FromFunc((int j) => FuncConvert
+                        .FromFunc((Random rnd) => FuncConvert
+                            .FromFunc((double d) => (i != j) ? 0.0 : 1.0))))
+            );
+        }
+
+        public static a GenerateSimpleMatrix(int dim, double avg)
+        {
+            return MatrixGenerator(dim, avg,
+                FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
+                   FuncConvert.FromFunc((Random rnd) =>
+                   FuncConvert.FromFunc((double d) => rnd.NextDouble() * d - d / 2)
+                ))));
+        }
+
+        public static a GenerateZeroEnterMatrix(int dim, double avg)
+        {
+            return MatrixGenerator(dim, avg,
+                FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
+                   FuncConvert.FromFunc((Random rnd) =>
+                       FuncConvert.FromFunc((double d) =>
+                       {
+                           // About half of the elements become zero; the kept ones use the same
+                           // [-d/2, d/2) range.
+                           if (rnd.NextDouble() < 0.5)
+                               return rnd.NextDouble() * d - d / 2;
+                           return 0;
+                       })))));
+        }
+
+        public static a GenerateZeroEnterOnDiagonalMatrix(int dim, double avg)
+        {
+            return MatrixGenerator(dim, avg,
+                FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
+                   FuncConvert.FromFunc((Random rnd) =>
+                       FuncConvert.FromFunc((double d) =>
+                       {
+                           // The diagonal is always drawn, so only off-diagonal entries can be
+                           // zero, but a drawn diagonal value can still be close to zero.
+                           if (rnd.NextDouble() < 0.5 || i == j)
+                               return rnd.NextDouble() * d - d / 2;
+                           return 0;
+                       })))));
+        }
+
+        /// <summary>
+        /// Метод для создания диагональной матрицы
+        /// </summary>
+        public static a GenerateDiagonalMatrix(int dim, double avg)
+        {
+            return MatrixGenerator(dim, avg,
+                FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
+                   FuncConvert.FromFunc((Random rnd) =>
+                       FuncConvert.FromFunc((double d) =>
+                       {
+                           if (i == j)
+                               //(2 * rnd.Next(0, 2) - 1) - выбираем с вероятностью
+                               return rnd.NextDouble() * (2 * rnd.Next(0, 2) - 1) * d;
+                           return 0;
+                       })))));
+        }
+
+
+        public static a GeneratePositiveDiagonalMatrix(int dim, double avg)
+        {
+            return MatrixGenerator(dim, avg,
+                FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
+                   FuncConvert.FromFunc((Random rnd) =>
+                       FuncConvert.FromFunc((double d) =>
+                       {
+                           if (i == j)
+                               return Math.Abs(rnd.NextDouble() * d);
+                           return 0;
+                       })))));
+        }
+
+        /// <summary>
+        /// Метод генерирует матрицы с линейно зависимыми/независимыми векторами строк
+        /// </summary>
+        /// <param name="dim">Размерность матрицы</param>
+        /// <param name="avg">Среднеарифметическое на матрице</param>
+        public static a GenerateLinearFreeMatrix(int dim, double avg)
+        {
+            a matr = IdentityMatrix(dim); //Создаем единичную матрицу
+            Random r = new Random(); //Создаем экземпляр класса рандом
+
+            // Starting from the identity, each pass adds multiples of the original row i to
+            // randomly chosen rows, 2*dim+1 times per row.
+            foreach (var i in Enumerable.Range(0, dim))
+            {
+                //Меняем строку на вектор
+                var rowVector = matr.GetRowVector(i);
+
+                foreach (var j in Enumerable.Range(0, 2 * dim + 1))
+                {
+                    int k = (int)(r.NextDouble() * dim);//Значение колонки
+                    // The coefficient lies in [-avg/2, avg/2)/dim; dividing by dim keeps the
+                    // growth of the entries bounded for large matrices.
+                    double d = (avg * r.NextDouble() - avg / 2) / dim; //Тот самый коэффициент
+
+                    matr[k] = matr[k] + d * rowVector;
+                }
+            };
+
+            return matr;
+        }
+
+
+        /// <summary>
+        /// Метод генерирует матрицы с линейно зависимыми/независимыми векторами строк
+        ///  с сильным преобладанием элементов на главной диагонали
+        /// </summary>
+        /// <param name="dim">Размерность матрицы</param>
+        /// <param name="avg">Среднеарифметическое на матрице</param>
+        public static a GenerateDominanceDiagonalLinearFreeMatrix(int dim, double avg)
+        {
+            a matr = IdentityMatrix(dim); //Создаем единичную матрицу
+            Random r = new Random(); //Создаем экземпляр класса рандом
+
+            foreach (var i in Enumerable.Range(0, dim))
+            {
+                //Меняем строку на вектор
+                var rowVector = matr.GetRowVector(i);
+
+                foreach (var j in Enumerable.Range(0, 2 * dim + 1))
+                {
+                    int k = (int)(r.NextDouble() * dim);//Значение колонки
+                    double d = (avg * r.NextDouble()) / dim; //Тот самый коэффициент
+
+                    matr[k] = matr[k] + d * rowVector;
+                    // Row i also gets d*rowVector each time; since d is non-negative for a
+                    // positive avg, its own diagonal grows and stays dominant.
+                    matr[i] = matr[i] + d * rowVector;
+                }
+            };
+
+            return matr;
+        }
+
+
+        /// <summary>
+        /// Метод генерирует матрицу с элементами на диагонали 
+        /// больше, чем сумма абсолютных значений элементов в строке без 
+        /// элемента на диагонали
+        /// </summary>
+        /// <param name="dim">Размерность матрицы</param>
+        /// <param name="avg">Среднеарифметическое на матрице</param>
+        public static a GenerateDiagonalDominateMatrix(int dim, double avg)
+        {
+            return MatrixGenerator(dim, avg, FuncConvert.FromFunc((int i) =>
+                    FuncConvert.FromFunc((int j) =>
+                        FuncConvert.FromFunc((Random rnd) =>
+                            FuncConvert.FromFunc((double d) =>
+                                { 
+                                    if(i != j)
+                                    {
+                                        return rnd.NextDouble() * d;
+                                    }
+                                
+                                    // Off-diagonal entries lie in [0, d), so a row sum is below
+                                    // (dim-1)*d, while the diagonal is at least d*dim, giving
+                                    // strict dominance when avg > 0.
+                                    return d * dim + rnd.NextDouble() * d;
+                                })))));
+                
+        }
+
+        /// <summary>
+        /// Первый è фиксированный способ генерации невырожденной матрицы 
+        /// </summary>
+        internal static a GenerateMatrixWithDDBasedOnDistributionArray(double avg, int[] distributionArray)
+        {
+            int dim = distributionArray.Length;
+            Random rnd = new Random();
+
+
+            var matrToReturn = new a();
+
+            matrToReturn.InnerArray = (from i in Enumerable.Range(0, dim)
+                                       let str = ExtensionMethods.em((from j in Enumerable.Range(0, dim)
+                                                                      select rnd.NextDouble() * avg).ToArray())
+                                       let ab = Array.IndexOf(str, str[i])
+                                       select (from k in Enumerable.Range(0, dim)
+                                               let q =
+                                (k == ab) ?
+                                ((from p in Enumerable.Range(0, dim)
+                                  select str[p]).Sum() + ((distributionArray[i] >= 0) ? +1 : -1) * distributionArray[i] * avg) :
+                                str[k]
+                                               select q).ToArray()).ToArray();
+            return matrToReturn;
+        }
+
+
+        public static a GenerateMatrixWithImplicitDiagonalDominance(int dim, double avg)
+        {
+            var rnd = new Random();
+
+            //Резервирование элементов для суммы двух векторов
+            var ddListToSum = ExtensionMethods.em((from i in Enumerable.Range(0, dim)
+                         select rnd.Next(0, 2)).ToArray());
+
+            return GenerateMatrixWithDDBasedOnDistributionArray(avg, ddListToSum);
+        }
+
+        public static a GenerateMatrixWithDiagonalDominance(int dim, double avg)
+        {
+            //Вначале заполняем массив количеством резервов
+            var ddList = (from i in Enumerable.Range(0, dim)
+                          select 1).ToArray();
+
+          
+            return GenerateMatrixWithDDBasedOnDistributionArray(avg, ddList);
+        }
+    }
+}
