@@ -5,6 +5,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using NumericalData;
+using MaxtrixsAndVectors;
 
 namespace MatrixAndVector
 {

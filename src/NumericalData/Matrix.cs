@@ -43,6 +43,19 @@ namespace NumericalData
         }
 
         /// <summary>
+        /// Конструктор матрицы по массиву строк; строки не копируются.
+        /// </summary>
+        /// <param name="mass">Двумерный массив строк одинаковой длины.</param>
+        public Matrix(double[][] mass)
+        {
+            if (mass == null)
+                throw new MatrixConstructorArrayIsNullException();
+            if (!_hasSameDims(mass))
+                throw new MatrixConstructorArrayHasDifferentInnerLengthsException();
+            InnerArray = mass;
+        }
+
+        /// <summary>
         /// Конструктор, копирующий матрицу,
         /// указанная в качестве параметра.
         /// </summary>
@@ -157,6 +170,7 @@ namespace NumericalData
 
             return prodmatr;
         }
+        internal static Matrix MatrMatrOp(FSharpFunc<double, FSharpFunc<double, double>> operation, Matrix m1, Matrix m2) => MatrMatrOp(a => b => operation.Invoke(a).Invoke(b), m1, m2);
         /// <summary>
         /// Перегрузка оператора сложения матриц.
         /// </summary>
@@ -198,6 +212,7 @@ namespace NumericalData
                 foreach (int colindex in Enumerable.Range(0, m.ColumnsNumber))
                     m[rowindex, colindex] = operation(m[rowindex, colindex])(c);
         }
+        internal static void DoubleOp(FSharpFunc<double, FSharpFunc<double, double>> operation, Matrix m, double c) => DoubleOp(a => b => operation.Invoke(a).Invoke(b), m, c);
         /// <summary>
         /// Над каждым элементом матрицы выполняет одну из
         /// четырех операций с числом.
@@ -210,6 +225,7 @@ namespace NumericalData
                 .Select(colindex => operation(m[rowindex, colindex])(c))
                 .ToArray())
             .ToArray());
+        internal static Matrix DoubleBinOp(FSharpFunc<double, FSharpFunc<double, double>> operation, Matrix m, double c) => DoubleBinOp(a => b => operation.Invoke(a).Invoke(b), m, c);
         /// <summary>
         /// Перегрузка оператора деления матрицы на число.
         /// </summary>

@@ -3,6 +3,7 @@ using System.Linq;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Collections;
+using MaxtrixsAndVectors;
 
 namespace NumericalData
 {

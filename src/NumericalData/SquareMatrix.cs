@@ -14,6 +14,14 @@ namespace NumericalData
         {
         }
 
+        public SquareMatrix(double[][] mass) : base(mass)
+        {
+            if (!_isSquareArray(mass))
+            {
+                Operators.Raise<Unit>(new SquareMatrixConstructorArrayDimentionsException());
+            }
+        }
+
         public int Dimention
         {
             get

@@ -26,6 +26,18 @@ namespace NumericalData
             this.m_vec = null;
         }
         /// <summary>
+        /// Keeps the given array itself, not a copy. A null array throws
+        /// VectorConstructorArrayIsNullException.
+        /// </summary>
+        public Vector(double[] vec)
+        {
+            if (vec == null)
+            {
+                ExceptionDispatchInfo.Capture(new VectorConstructorArrayIsNullException()).Throw();
+            }
+            this.m_vec = vec;
+        }
+        /// <summary>
         /// Copy constructor. The source array is cloned, so later writes to either vector do not
         /// affect the other. A null vec throws.
         /// </summary>

@@ -1,0 +1,28 @@
+using System;
+using System.Linq;
+using MaxtrixsAndVectors;
+using Xunit;
+
+namespace NumericalData.Tests
+{
+    public class ExtensionMethodsTests
+    {
+        [Fact]
+        public void EmReturnsAShuffledCopy()
+        {
+            var arr = new[] { 1, 2, 3, 4, 5, 6, 7 };
+            var shuffled = ExtensionMethods.em(arr);
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7 }, arr);
+            Assert.NotSame(arr, shuffled);
+            Assert.Equal(arr, shuffled.OrderBy(x => x));
+        }
+
+        [Fact]
+        public void EnPartsSumToMaxSumInAbsoluteValue()
+        {
+            var parts = ExtensionMethods.en(6, 30.0);
+            Assert.Equal(6, parts.Length);
+            Assert.Equal(30.0, parts.Sum(Math.Abs), 9);
+        }
+    }
+}
