@@ -14,9 +14,7 @@ namespace MaxtrixsAndVectors
             int half = last / 2;
             for (int i = 0; i <= half; i = i + 1)
             {
-                // The upper bound of Next is exclusive, so the final element is only moved when it
-                // is swapped into.
-                int other = rand.Next(0, last);
+                int other = rand.Next(0, aa.Length);
                 A temp = aa[i];
                 aa[i] = aa[other];
                 aa[other] = temp;

@@ -249,11 +249,9 @@ namespace NumericalData
         public static SquareMatrix GetMatrixWithInversedDiagonal(SquareMatrix matr)
         {
             //Проверка существования деления на ноль
-            var flag = matr.DiagonalVector.InnerArray.Aggregate(1.0, (acc, el) => acc * el);
+            var flag = matr.DiagonalVector.InnerArray.Any(el => el == 0);
 
-            // The diagonal product is zero only when some element is zero, but it can also
-            // underflow to 0 for many small nonzero entries, and then this raises as well.
-            if (flag == 0)
+            if (flag)
             {
                 Operators.Raise<Unit>(new SquareMatrixDiagonalMatrixDivisionByZeroException());
             }

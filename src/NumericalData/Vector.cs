@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
@@ -139,7 +140,7 @@ namespace NumericalData
                 }
                 else
                 {
-                    return cmpOp.Invoke(0);
+                    return Enumerable.Range(0, this.Length).All(i => cmpOp.Invoke(i));
                 }
             }
             else
@@ -151,8 +152,8 @@ namespace NumericalData
         public static Vector operator -(Vector v)
         {
             var res = v.Clone();
-            op_AtDivide(v, -1);
-            return v;       
+            op_AtDivide(res, -1);
+            return res;       
         }
         /// <summary>
         /// Applies operation(element, c) to each element and returns a new vector. The source is
@@ -193,7 +194,7 @@ namespace NumericalData
         }
         public static Vector operator -(double c, Vector v1)
         {
-            var operation = FuncConvert.FromFunc<double, double, double>((x, y) => x - y);
+            var operation = FuncConvert.FromFunc<double, double, double>((x, y) => y - x);
             return NumericalData.Vector.DoubleOpNew(operation, v1, c);
         }
         public static Vector operator *(Vector v1, double c)
@@ -244,7 +245,7 @@ namespace NumericalData
         [SpecialName()]
         public static void op_AtMinus(double c, Vector v1)
         {
-            var operation = FuncConvert.FromFunc<double, double, double>((x, y) => x - y);
+            var operation = FuncConvert.FromFunc<double, double, double>((x, y) => y - x);
             NumericalData.Vector.DoubleOp(operation, v1, c);       
         }
         [SpecialName()]
@@ -390,12 +391,12 @@ namespace NumericalData
             return new Vector(arr);
         }
         /// <summary>
-        /// Concatenates the default string of each element after the prefix with no separator. [1,
-        /// 2] becomes "  [| 12|]".
+        /// Prints each element as Matrix.SPrint does, in the invariant culture. [1, 2] becomes
+        /// "  [|    1.000000;   2.000000;|]".
         /// </summary>
         public string SPrint()
         {
-            return ArrayModule.Fold(FuncConvert.FromFunc<string, double, string>((x, y) => x + y), "  [| ", this.m_vec) + "|]";
+            return ArrayModule.Fold(FuncConvert.FromFunc<string, double, string>((x, y) => x + string.Format(CultureInfo.InvariantCulture, "   {0:F6};", y)), "  [| ", this.m_vec) + "|]";
         }    
         public void Print()
         {

@@ -18,6 +18,13 @@ namespace NumericalData.Tests
         }
 
         [Fact]
+        public void EmCanMoveTheLastElement()
+        {
+            var pair = new[] { 1, 2 };
+            Assert.Contains(Enumerable.Range(0, 200), _ => ExtensionMethods.em(pair)[0] == 2);
+        }
+
+        [Fact]
         public void EnPartsSumToMaxSumInAbsoluteValue()
         {
             var parts = ExtensionMethods.en(6, 30.0);

@@ -28,6 +28,13 @@ namespace NumericalData.Tests
         }
 
         [Fact]
+        public void VectorPrintsEachElementInInvariantCulture()
+        {
+            var v = new Vector(new double[] { 1, 2.5 });
+            Assert.Equal("  [|    1.000000;   2.500000;|]" + Environment.NewLine, Printed(v.Print));
+        }
+
+        [Fact]
         public void MatrixPrintsOneBracketedLinePerRow()
         {
             var m = new Matrix(new[] { new double[] { 1, -2.5 }, new double[] { 0.1234567, 4 } });

@@ -66,6 +66,9 @@ namespace NumericalData.Tests
             Assert.Throws<SquareMatrixConstructorArrayDimentionsException>(() => S(R(1, 2)));
             Assert.Throws<SquareMatrixDiagonalMatrixDivisionByZeroException>(
                 () => SquareMatrix.GetMatrixWithInversedDiagonal(S(R(1, 2), R(3, 0))));
+
+            var tiny = SquareMatrix.GetMatrixWithInversedDiagonal(S(R(1e-200, 0), R(0, 1e-200)));
+            Assert.Equal(1e200, tiny[1, 1], 1e186);
         }
     }
 }

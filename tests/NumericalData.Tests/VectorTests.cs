@@ -23,9 +23,11 @@ namespace NumericalData.Tests
             Assert.Equal(new double[] { 11, 12 }, (a + 10).InnerArray);
             Assert.Equal(new double[] { 11, 12 }, (10 + a).InnerArray);
             Assert.Equal(new double[] { -9, -8 }, (a - 10).InnerArray);
+            Assert.Equal(new double[] { 4, 3 }, (5 - a).InnerArray);
             Assert.Equal(new double[] { 3, 6 }, (a * 3).InnerArray);
             Assert.Equal(new double[] { 3, 6 }, (3 * a).InnerArray);
             Assert.Equal(new double[] { 0.5, 1 }, (a / 2).InnerArray);
+            Assert.Equal(new double[] { -1, -2 }, (-a).InnerArray);
 
             Assert.Equal(new double[] { 1, 2 }, a.InnerArray);
             Assert.Equal(new double[] { 3, 5 }, b.InnerArray);
@@ -51,13 +53,15 @@ namespace NumericalData.Tests
             Assert.Equal(new double[] { 3, 4 }, v.InnerArray);
             Vector.op_AtMinus(v, 1);
             Assert.Equal(new double[] { 2, 3 }, v.InnerArray);
+            Vector.op_AtMinus(10, v);
+            Assert.Equal(new double[] { 8, 7 }, v.InnerArray);
             Vector.op_AtMultiply(v, 2);
             Vector.op_AtMultiply(0.5, v);
             Vector.op_AtDivide(v, 2);
-            Assert.Equal(new double[] { 1, 1.5 }, v.InnerArray);
+            Assert.Equal(new double[] { 4, 3.5 }, v.InnerArray);
 
             Assert.Throws<VectorDivisionByZeroException>(() => Vector.op_AtDivide(v, 0));
-            Assert.Equal(new double[] { 1, 1.5 }, v.InnerArray);
+            Assert.Equal(new double[] { 4, 3.5 }, v.InnerArray);
         }
 
         [Fact]
@@ -79,6 +83,7 @@ namespace NumericalData.Tests
             copy[1] = 100;
             Assert.Equal(new double[] { 1, 7, 1, 7, 5 }, v.InnerArray);
             Assert.False(clone.Equals(v));
+            Assert.False(V(1, 2).Equals(V(1, 3)));
             Assert.False(V(1, 2).Equals(V(1, 2, 3)));
 
             var seen = new System.Collections.Generic.List<double>();
