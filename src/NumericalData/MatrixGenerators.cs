@@ -29,19 +29,17 @@ namespace NumericalData
 
             var builder = ExtraTopLevelOperators.DefaultAsyncBuilder;
 
-            // Delay keeps genMethod from running until the async workflow starts, rather than
-            // while it is being built.
+            // SwitchToThreadPool moves the workflow off the caller's thread before genMethod runs,
+            // so the call returns at once.
             FSharpAsync<a> generateTask = builder
-                .Delay(FuncConvert.FromFunc((Unit _) => builder.ReturnFrom(mReturnFunction.Invoke(Tuple.Create(dim, avg)))));
-
-            FSharpAsync<a> cancelable = FSharpAsync
-                .TryCancelled(generateTask, cancel);
+                .Bind(FSharpAsync.SwitchToThreadPool(), FuncConvert.FromFunc((Unit _) => builder.ReturnFrom(mReturnFunction.Invoke(Tuple.Create(dim, avg)))));
 
             var cancelogod = new CancellationTokenSource();
             
             // The token is passed so that Cancel on the returned source reaches the workflow;
-            // cancellation is only observed between async steps, not inside genMethod.
-            FSharpAsync.StartWithContinuations(cancelable, success, fail, cancel, FSharpOption<CancellationToken>.Some(cancelogod.Token));
+            // cancellation is only observed between async steps, so a running genMethod is not
+            // interrupted, but its result is then dropped and only cancel is called.
+            FSharpAsync.StartWithContinuations(generateTask, success, fail, cancel, FSharpOption<CancellationToken>.Some(cancelogod.Token));
 
             return cancelogod;
             

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using NumericalData;
 using Xunit;
 
@@ -79,6 +80,87 @@ namespace NumericalData.Tests
             AssertSize(dominant);
             Assert.NotEqual(0.0, free.Determinant);
             Assert.NotEqual(0.0, dominant.Determinant);
+        }
+    }
+
+    public class AsyncGenerationTests
+    {
+        static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+
+        class Outcome
+        {
+            public int Success, Fail, Cancel, Calls;
+            public Matrix Matrix;
+            public Exception Error;
+            public readonly ManualResetEventSlim Done = new ManualResetEventSlim();
+            public readonly ManualResetEventSlim Again = new ManualResetEventSlim();
+
+            public void Called(ref int counter)
+            {
+                Interlocked.Increment(ref counter);
+                (Interlocked.Increment(ref Calls) == 1 ? Done : Again).Set();
+            }
+
+            public void AssertCalledOnce(int success, int fail, int cancel)
+            {
+                Assert.True(Done.Wait(Timeout));
+                Assert.False(Again.Wait(200));
+                Assert.Equal((success, fail, cancel), (Success, Fail, Cancel));
+            }
+        }
+
+        static CancellationTokenSource Start(Func<int, double, Matrix> genMethod, Outcome o) =>
+            MatrixGenerators<Matrix>.AsyncMatrixGenerate(3, 1.0, genMethod,
+                m => { o.Matrix = m; o.Called(ref o.Success); },
+                e => { o.Error = e; o.Called(ref o.Fail); },
+                c => o.Called(ref o.Cancel));
+
+        [Fact]
+        public void ReturnsAtOnceAndHandsOnTheMatrix()
+        {
+            var release = new ManualResetEventSlim();
+            var o = new Outcome();
+            int callerThread = Thread.CurrentThread.ManagedThreadId, genThread = callerThread;
+
+            Start((dim, avg) =>
+            {
+                genThread = Thread.CurrentThread.ManagedThreadId;
+                release.Wait(Timeout);
+                return MatrixGenerators<Matrix>.GenerateSimpleMatrix(dim, avg);
+            }, o);
+            Assert.False(o.Done.IsSet);
+            release.Set();
+
+            o.AssertCalledOnce(1, 0, 0);
+            Assert.NotEqual(callerThread, genThread);
+            Assert.Equal((3, 3), (o.Matrix.RowsNumber, o.Matrix.ColumnsNumber));
+        }
+
+        [Fact]
+        public void GeneratorErrorGoesToFail()
+        {
+            var o = new Outcome();
+            var error = new InvalidOperationException("generator failed");
+            Start((dim, avg) => throw error, o);
+
+            o.AssertCalledOnce(0, 1, 0);
+            Assert.Same(error, o.Error);
+        }
+
+        [Fact]
+        public void CancelCallsCancelOnceAndNeverSuccess()
+        {
+            var release = new ManualResetEventSlim();
+            var o = new Outcome();
+            var source = Start((dim, avg) =>
+            {
+                release.Wait(Timeout);
+                return MatrixGenerators<Matrix>.IdentityMatrix(dim);
+            }, o);
+            source.Cancel();
+            release.Set();
+
+            o.AssertCalledOnce(0, 0, 1);
         }
     }
 }
