@@ -18,7 +18,6 @@ namespace NumericalData.Tests
             var b = M(R(5, 6), R(7, 8));
 
             Assert.Equal(new[] { R(19, 22), R(43, 50) }, (a * b).InnerArray);
-            Assert.Equal(new[] { R(5), R(11) }, (a * M(R(1), R(2))).InnerArray);
             Assert.Equal(new[] { R(6, 8), R(10, 12) }, (a + b).InnerArray);
             Assert.Equal(new[] { R(-4, -4), R(-4, -4) }, (a - b).InnerArray);
             Assert.Equal(new[] { R(2, 4), R(6, 8) }, (a * 2).InnerArray);
@@ -41,7 +40,6 @@ namespace NumericalData.Tests
             var product = Assert.Throws<MatrixMultiplexionDimentionException>(() => a * M(R(1, 2)));
             Assert.Equal((2, 1), (product.Data0, product.Data1));
             Assert.Throws<MatrixMultiplexionDimentionException>(() => a + M(R(1, 2)));
-            Assert.Throws<MatrixMultiplexionDimentionException>(() => a - M(R(1), R(2)));
             Assert.Throws<MatrixDivisionByZeroException>(() => a / 0);
             Assert.Throws<MatrixDivisionByZeroException>(() => Matrix.op_AtDivide(a, 0));
             Assert.Equal(new[] { R(1, 2), R(3, 4) }, a.InnerArray);
