@@ -401,7 +401,7 @@ namespace NumericalData
                     .Select(rowIndex => this[rowIndex, colIndex])
                     .ToArray());
             {
-                throw new MatrixRowIndexIsOutOfRangeException("GetColVector", colIndex);
+                throw new MatrixColumnIndexIsOutOfRangeException("GetColVector", colIndex);
             }
         }
 

@@ -94,6 +94,7 @@ namespace NumericalData.Tests
             Assert.Equal((0, 3), (item.Data0, item.Data1));
             Assert.Equal(-1, Assert.Throws<MatrixItemIndexIsOutOfRangeException>(() => m[-1]).Data0);
             Assert.Equal(2, Assert.Throws<MatrixRowIndexIsOutOfRangeException>(() => m.GetRowVector(2)).Data1);
+            Assert.Equal(3, Assert.Throws<MatrixColumnIndexIsOutOfRangeException>(() => m.GetColVector(3)).Data1);
             var rows = Assert.Throws<MatrixReplaceRowsIndexesIsOutOfRangeException>(() => m.ReplaceRows(0, 2));
             Assert.Equal((0, 2), (rows.Data0, rows.Data1));
             var cols = Assert.Throws<MatrixReplaceColsIndexesIsOutOfRangeException>(() => m.ReplaceCols(3, 0));
