@@ -10,11 +10,10 @@ namespace MaxtrixsAndVectors
         {
             A[] aa = (A[])arr.Clone();
             int last = aa.Length - 1;
-            Random rand = new Random();
-            int half = last / 2;
-            for (int i = 0; i <= half; i = i + 1)
+            Random rand = new Random(Guid.NewGuid().GetHashCode());
+            for (int i = 0; i < last; i = i + 1)
             {
-                int other = rand.Next(0, aa.Length);
+                int other = rand.Next(i, aa.Length);
                 A temp = aa[i];
                 aa[i] = aa[other];
                 aa[other] = temp;
@@ -25,7 +24,7 @@ namespace MaxtrixsAndVectors
 
         public static double[] en(int length, double maxSum)
         {
-            Random ran = new Random();
+            Random ran = new Random(Guid.NewGuid().GetHashCode());
             double[] arrLOLZ = BuildParts(length, ran, length, maxSum, FSharpList<double>.Empty).ToArray();
             double[] arr = arrLOLZ;
             return em(arr);

@@ -153,7 +153,7 @@ namespace NumericalData
             // m1's shape.
             if (c1 != c2 || r1 != r2)
             {
-                throw new MatrixMultiplexionDimentionException(m1.ColumnsNumber, m2.RowsNumber);
+                throw new MatrixMultiplexionDimentionException(c1 != c2 ? c1 : r1, c1 != c2 ? c2 : r2);
             }
 
             //получаем количество строк целевой матрицы

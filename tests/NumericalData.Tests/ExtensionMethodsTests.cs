@@ -22,6 +22,9 @@ namespace NumericalData.Tests
         {
             var pair = new[] { 1, 2 };
             Assert.Contains(Enumerable.Range(0, 200), _ => ExtensionMethods.em(pair)[0] == 2);
+            // A fair shuffle leaves the last of four elements in place about 1000 times in 4000.
+            var four = new[] { 0, 1, 2, 3 };
+            Assert.InRange(Enumerable.Range(0, 4000).Count(_ => ExtensionMethods.em(four)[3] == 3), 700, 1300);
         }
 
         [Fact]
