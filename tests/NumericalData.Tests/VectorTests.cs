@@ -85,6 +85,7 @@ namespace NumericalData.Tests
             Assert.False(clone.Equals(v));
             Assert.False(V(1, 2).Equals(V(1, 3)));
             Assert.False(V(1, 2).Equals(V(1, 2, 3)));
+            Assert.True(V().Equals(V()));
 
             var seen = new System.Collections.Generic.List<double>();
             foreach (double x in v)
