@@ -14,16 +14,16 @@ namespace NumericalData.Exceptions
         /// Backing field for Data0. It is set only by the two-argument constructor and stays 0
         /// otherwise.
         /// </summary>
-        int ef;
+        int data0;
         /// <summary>
         /// Backing field for Data1. It is set only by the two-argument constructor and stays 0
         /// otherwise.
         /// </summary>
-        int eg;
+        int data1;
         public MatrixReplaceColsIndexesIsOutOfRangeException(int data0, int data1) : base()
         {
-            this.ef = data0;
-            this.eg = data1;
+            this.data0 = data0;
+            this.data1 = data1;
         }
         /// <summary>
         /// Parameterless form leaves both values at 0, so it equals any instance built with (0, 0).
@@ -32,8 +32,8 @@ namespace NumericalData.Exceptions
         {
         }
         /// <summary>
-        /// Deserialization constructor. ef and eg are not read from info here, so both come back as
-        /// 0 after a round trip.
+        /// Deserialization constructor. data0 and data1 are not read from info here, so both come
+        /// back as 0 after a round trip.
         /// </summary>
         protected MatrixReplaceColsIndexesIsOutOfRangeException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
@@ -42,14 +42,14 @@ namespace NumericalData.Exceptions
         {
             get
             {
-                return this.ef;
+                return this.data0;
             }
         }
         public int Data1
         {
             get
             {
-                return this.eg;
+                return this.data1;
             }
         }
         /// <summary>
@@ -60,20 +60,17 @@ namespace NumericalData.Exceptions
         {
             // For an instance method this test always passes, so the 0 branch is reached only
             // through unusual invocation.
-            if (null != (object)this)
+            if (null != this)
             {
-                var tmp0_ = 0;
-                var tmp1_ = -1640531527;
-                var comp0_ = comp;
-                // With t starting at 0 the shift terms vanish. For Data1 = 3 the result is t = K +
-                // 3, where K is the constant above.
-                tmp0_ = tmp1_ + (this.Data1 + ((tmp0_ << 6) + (tmp0_ >> 2)));
-                var tmp2_ = -1640531527;
-                var comp1_ = comp;
-                // Mixes Data0 into the running value: t becomes K + Data0 + (t << 6) + (t >> 2).
+                var hash = 0;
+                // With hash starting at 0 the shift terms vanish. For Data1 = 3 the result is
+                // hash = -1640531527 + 3.
+                hash = -1640531527 + (this.Data1 + ((hash << 6) + (hash >> 2)));
+                // Mixes Data0 into the running value: hash becomes
+                // -1640531527 + Data0 + (hash << 6) + (hash >> 2).
                 // Arithmetic is unchecked, so overflow wraps silently instead of throwing.
-                tmp0_ = tmp2_ + (this.Data0 + ((tmp0_ << 6) + (tmp0_ >> 2)));
-                return tmp0_;
+                hash = -1640531527 + (this.Data0 + ((hash << 6) + (hash >> 2)));
+                return hash;
             }
             else
             {
@@ -90,21 +87,18 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                var tmp0_ = obj as Exception;
-                if (null != (object)tmp0_)
+                var exception = obj as Exception;
+                if (null != exception)
                 {
-                    var other = tmp0_;
                     // The type test includes subclasses, so a derived exception with equal values
                     // also compares equal.
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixReplaceColsIndexesIsOutOfRangeException>(((object)other)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixReplaceColsIndexesIsOutOfRangeException>(exception))
                     {
-                        var comp0_ = comp;
-                        if (this.Data0 == ((MatrixReplaceColsIndexesIsOutOfRangeException)other).Data0)
+                        if (this.Data0 == ((MatrixReplaceColsIndexesIsOutOfRangeException)exception).Data0)
                         {
-                            var comp1_ = comp;
-                            return this.Data1 == ((MatrixReplaceColsIndexesIsOutOfRangeException)other).Data1;
+                            return this.Data1 == ((MatrixReplaceColsIndexesIsOutOfRangeException)exception).Data1;
                         }
                         else
                         {
@@ -132,16 +126,15 @@ namespace NumericalData.Exceptions
         /// </summary>
         public bool Equals(Exception obj)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                if (null != (object)obj)
+                if (null != obj)
                 {
-                    var other = obj;
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixReplaceColsIndexesIsOutOfRangeException>(((object)other)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixReplaceColsIndexesIsOutOfRangeException>(obj))
                     {
-                        if (this.Data0 == ((MatrixReplaceColsIndexesIsOutOfRangeException)other).Data0)
+                        if (this.Data0 == ((MatrixReplaceColsIndexesIsOutOfRangeException)obj).Data0)
                         {
-                            return this.Data1 == ((MatrixReplaceColsIndexesIsOutOfRangeException)other).Data1;
+                            return this.Data1 == ((MatrixReplaceColsIndexesIsOutOfRangeException)obj).Data1;
                         }
                         else
                         {
@@ -169,10 +162,10 @@ namespace NumericalData.Exceptions
         /// </summary>
         public override bool Equals(object obj)
         {
-            var tmp0_ = obj as Exception;
-            if (null != (object)tmp0_)
+            var exception = obj as Exception;
+            if (null != exception)
             {
-                return this.Equals(tmp0_);
+                return this.Equals(exception);
             }
             else
             {
@@ -202,7 +195,7 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual int GetHashCode(System.Collections.IEqualityComparer comp)
         {
-            if (null != (object)this)
+            if (null != this)
             {
                 return 0;
             }
@@ -220,12 +213,12 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                var tmp0_ = obj as Exception;
-                if (null != (object)tmp0_)
+                var exception = obj as Exception;
+                if (null != exception)
                 {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixColumnDivisionByZeroException>(((object)tmp0_)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixColumnDivisionByZeroException>(exception))
                     {
                         return true;
                     }
@@ -246,11 +239,11 @@ namespace NumericalData.Exceptions
         }
         public bool Equals(Exception obj)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                if (null != (object)obj)
+                if (null != obj)
                 {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixColumnDivisionByZeroException>(((object)obj)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixColumnDivisionByZeroException>(obj))
                     {
                         return true;
                     }
@@ -274,10 +267,10 @@ namespace NumericalData.Exceptions
         /// </summary>
         public override bool Equals(object obj)
         {
-            var tmp0_ = obj as Exception;
-            if (null != (object)tmp0_)
+            var exception = obj as Exception;
+            if (null != exception)
             {
-                return this.Equals(tmp0_);
+                return this.Equals(exception);
             }
             else
             {
@@ -302,7 +295,7 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual int GetHashCode(System.Collections.IEqualityComparer comp)
         {
-            if (null != (object)this)
+            if (null != this)
             {
                 return 0;
             }
@@ -320,12 +313,12 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                var tmp0_ = obj as Exception;
-                if (null != (object)tmp0_)
+                var exception = obj as Exception;
+                if (null != exception)
                 {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixRowDivisionByZeroException>(((object)tmp0_)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixRowDivisionByZeroException>(exception))
                     {
                         return true;
                     }
@@ -346,11 +339,11 @@ namespace NumericalData.Exceptions
         }
         public bool Equals(Exception obj)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                if (null != (object)obj)
+                if (null != obj)
                 {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixRowDivisionByZeroException>(((object)obj)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MatrixRowDivisionByZeroException>(obj))
                     {
                         return true;
                     }
@@ -374,10 +367,10 @@ namespace NumericalData.Exceptions
         /// </summary>
         public override bool Equals(object obj)
         {
-            var tmp0_ = obj as Exception;
-            if (null != (object)tmp0_)
+            var exception = obj as Exception;
+            if (null != exception)
             {
-                return this.Equals(tmp0_);
+                return this.Equals(exception);
             }
             else
             {
@@ -403,7 +396,7 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual int GetHashCode(System.Collections.IEqualityComparer comp)
         {
-            if (null != (object)this)
+            if (null != this)
             {
                 return 0;
             }
@@ -421,12 +414,12 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                var tmp0_ = obj as Exception;
-                if (null != (object)tmp0_)
+                var exception = obj as Exception;
+                if (null != exception)
                 {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<SquareMatrixConstructorArrayDimentionsException>(((object)tmp0_)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<SquareMatrixConstructorArrayDimentionsException>(exception))
                     {
                         return true;
                     }
@@ -447,11 +440,11 @@ namespace NumericalData.Exceptions
         }
         public bool Equals(Exception obj)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                if (null != (object)obj)
+                if (null != obj)
                 {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<SquareMatrixConstructorArrayDimentionsException>(((object)obj)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<SquareMatrixConstructorArrayDimentionsException>(obj))
                     {
                         return true;
                     }
@@ -475,10 +468,10 @@ namespace NumericalData.Exceptions
         /// </summary>
         public override bool Equals(object obj)
         {
-            var tmp0_ = obj as Exception;
-            if (null != (object)tmp0_)
+            var exception = obj as Exception;
+            if (null != exception)
             {
-                return this.Equals(tmp0_);
+                return this.Equals(exception);
             }
             else
             {
@@ -503,7 +496,7 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual int GetHashCode(System.Collections.IEqualityComparer comp)
         {
-            if (null != (object)this)
+            if (null != this)
             {
                 return 0;
             }
@@ -521,12 +514,12 @@ namespace NumericalData.Exceptions
         /// </summary>
         public virtual bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                var tmp0_ = obj as Exception;
-                if (null != (object)tmp0_)
+                var exception = obj as Exception;
+                if (null != exception)
                 {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<SquareMatrixDiagonalMatrixDivisionByZeroException>(((object)tmp0_)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<SquareMatrixDiagonalMatrixDivisionByZeroException>(exception))
                     {
                         return true;
                     }
@@ -547,11 +540,11 @@ namespace NumericalData.Exceptions
         }
         public bool Equals(Exception obj)
         {
-            if (null != ((object)this))
+            if (null != this)
             {
-                if (null != (object)obj)
+                if (null != obj)
                 {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<SquareMatrixDiagonalMatrixDivisionByZeroException>(((object)obj)))
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<SquareMatrixDiagonalMatrixDivisionByZeroException>(obj))
                     {
                         return true;
                     }
@@ -575,10 +568,10 @@ namespace NumericalData.Exceptions
         /// </summary>
         public override bool Equals(object obj)
         {
-            var tmp0_ = obj as Exception;
-            if (null != (object)tmp0_)
+            var exception = obj as Exception;
+            if (null != exception)
             {
-                return this.Equals(tmp0_);
+                return this.Equals(exception);
             }
             else
             {
