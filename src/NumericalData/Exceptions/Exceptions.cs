@@ -165,14 +165,13 @@ namespace NumericalData.Exceptions
                 var exception = obj as Exception;
                 if (!(exception == null))
                 {
-                    var exception2 = exception;
                     // The "is" test also accepts subclasses. Because of this, a subclass instance
                     // and a base instance with the same Data0 compare equal.
-                    if (exception2 is MatrixToVectorDimentionsException)
+                    if (exception is MatrixToVectorDimentionsException)
                     {
                         // Only Data0 is compared. The message, the inner exception and the stack
                         // trace never affect the result.
-                        return this.Data0 == ((MatrixToVectorDimentionsException)exception2).Data0;
+                        return this.Data0 == ((MatrixToVectorDimentionsException)exception).Data0;
                     }
                     else
                     {
@@ -296,15 +295,14 @@ namespace NumericalData.Exceptions
                 var exception = obj as Exception;
                 if (!(exception == null))
                 {
-                    var exception2 = exception;
-                    if (exception2 is MatrixItemIndexIsOutOfRangeException)
+                    if (exception is MatrixItemIndexIsOutOfRangeException)
                     {
                         // The comparison short-circuits on Data0, so Data1 is read only when the
                         // first fields match. The result is the same as testing both fields
                         // together.
-                        if (this.Data0 == ((MatrixItemIndexIsOutOfRangeException)exception2).Data0)
+                        if (this.Data0 == ((MatrixItemIndexIsOutOfRangeException)exception).Data0)
                         {
-                            return this.Data1 == ((MatrixItemIndexIsOutOfRangeException)exception2).Data1;
+                            return this.Data1 == ((MatrixItemIndexIsOutOfRangeException)exception).Data1;
                         }
                         else
                         {
@@ -432,12 +430,11 @@ namespace NumericalData.Exceptions
                 var exception = obj as Exception;
                 if (!(exception == null))
                 {
-                    var exception2 = exception;
-                    if (exception2 is MatrixSquareMatrixDimentionCastException)
+                    if (exception is MatrixSquareMatrixDimentionCastException)
                     {
-                        if (this.Data0 == ((MatrixSquareMatrixDimentionCastException)exception2).Data0)
+                        if (this.Data0 == ((MatrixSquareMatrixDimentionCastException)exception).Data0)
                         {
-                            return this.Data1 == ((MatrixSquareMatrixDimentionCastException)exception2).Data1;
+                            return this.Data1 == ((MatrixSquareMatrixDimentionCastException)exception).Data1;
                         }
                         else
                         {
@@ -569,15 +566,14 @@ namespace NumericalData.Exceptions
                 var exception = obj as Exception;
                 if (!(exception == null))
                 {
-                    var exception2 = exception;
-                    if (exception2 is MatrixRowIndexIsOutOfRangeException)
+                    if (exception is MatrixRowIndexIsOutOfRangeException)
                     {
                         // The static string.Equals compares ordinally and accepts nulls on either
                         // side, so a null Data0 never throws here. Changing it to a culture-aware
                         // or case-insensitive comparison would break agreement with GetHashCode.
-                        if (string.Equals(this.Data0, ((MatrixRowIndexIsOutOfRangeException)exception2).Data0))
+                        if (string.Equals(this.Data0, ((MatrixRowIndexIsOutOfRangeException)exception).Data0))
                         {
-                            return this.Data1 == ((MatrixRowIndexIsOutOfRangeException)exception2).Data1;
+                            return this.Data1 == ((MatrixRowIndexIsOutOfRangeException)exception).Data1;
                         }
                         else
                         {
@@ -701,14 +697,13 @@ namespace NumericalData.Exceptions
                 var exception = obj as Exception;
                 if (!(exception == null))
                 {
-                    var exception2 = exception;
-                    if (exception2 is MatrixColumnIndexIsOutOfRangeException)
+                    if (exception is MatrixColumnIndexIsOutOfRangeException)
                     {
                         // Nulls are handled by the static string.Equals. A null Data0 equals only
                         // another null, never an empty string.
-                        if (string.Equals(this.Data0, ((MatrixColumnIndexIsOutOfRangeException)exception2).Data0))
+                        if (string.Equals(this.Data0, ((MatrixColumnIndexIsOutOfRangeException)exception).Data0))
                         {
-                            return this.Data1 == ((MatrixColumnIndexIsOutOfRangeException)exception2).Data1;
+                            return this.Data1 == ((MatrixColumnIndexIsOutOfRangeException)exception).Data1;
                         }
                         else
                         {
@@ -838,12 +833,11 @@ namespace NumericalData.Exceptions
                 var exception = obj as Exception;
                 if (!(exception == null))
                 {
-                    var exception2 = exception;
-                    if (exception2 is MatrixReplaceRowsIndexesIsOutOfRangeException)
+                    if (exception is MatrixReplaceRowsIndexesIsOutOfRangeException)
                     {
-                        if (this.Data0 == ((MatrixReplaceRowsIndexesIsOutOfRangeException)exception2).Data0)
+                        if (this.Data0 == ((MatrixReplaceRowsIndexesIsOutOfRangeException)exception).Data0)
                         {
-                            return this.Data1 == ((MatrixReplaceRowsIndexesIsOutOfRangeException)exception2).Data1;
+                            return this.Data1 == ((MatrixReplaceRowsIndexesIsOutOfRangeException)exception).Data1;
                         }
                         else
                         {
