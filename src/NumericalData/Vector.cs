@@ -44,9 +44,7 @@ namespace NumericalData
         /// </summary>
         public Vector(Vector vec)
         {
-            var clonedvec = vec.Clone();
-            var innerArray = clonedvec.InnerArray;
-            m_vec = innerArray;
+            m_vec = vec.Clone().InnerArray;
         }
 
         public double[] InnerArray
@@ -72,15 +70,13 @@ namespace NumericalData
             Microsoft.FSharp.Core.FSharpFunc<double, Microsoft.FSharp.Core.FSharpFunc<double, double>> operation =
                 FuncConvert.FromFunc<double, double, double>((double x, double y) => x + y);
 
-            var tup = new Tuple<Vector, Vector>(v1, v2);
-            return NumericalData.Vector.binOperator(operation, tup.Item1, tup.Item2);
+            return NumericalData.Vector.binOperator(operation, v1, v2);
         }
         public static Vector operator -(Vector v1, Vector v2)
         {
             Microsoft.FSharp.Core.FSharpFunc<double, Microsoft.FSharp.Core.FSharpFunc<double, double>> operation =
                 FuncConvert.FromFunc<double, double, double>((double x, double y) => x - y);
-            var tup = new Tuple<Vector, Vector>(v1, v2);
-            return NumericalData.Vector.binOperator(operation, tup.Item1, tup.Item2);
+            return NumericalData.Vector.binOperator(operation, v1, v2);
         }
         /// <summary>
         /// Element-wise combination into a new vector. Neither input is modified. Lengths must
@@ -113,12 +109,7 @@ namespace NumericalData
             {
                 ExceptionDispatchInfo.Capture(new VectorsHaveDifferentLengthsException(v1.Length, v2.Length)).Throw();
             }
-            var arrMult = ArrayModule.MapIndexed(FuncConvert.FromFunc<int, double, double>((i, el) => el * v2.InnerArray[i]), v1.InnerArray);
-            var arr = arrMult as double[];
-            if (object.ReferenceEquals(arr, null))
-            {
-                ExceptionDispatchInfo.Capture(new ArgumentNullException("array")).Throw();
-            }
+            var arr = ArrayModule.MapIndexed(FuncConvert.FromFunc<int, double, double>((i, el) => el * v2.InnerArray[i]), v1.InnerArray);
             // Summed left to right, so the floating-point rounding follows element order.
             var sum = 0.0;
             for (var i = 0; (i < arr.Length); i = (i + 1))
@@ -129,10 +120,9 @@ namespace NumericalData
         }
         public override bool Equals(object v)
         {
-            var matr0_ = v as Vector;
-            if (null != (matr0_))
+            var matr = v as Vector;
+            if (null != matr)
             {
-                var matr = ((Vector)(v));
                 var cmpOp = FuncConvert.FromFunc<int, bool>((int i) => this.m_vec[i].Equals(matr.m_vec[i]));
                 if ((this.Length != matr.Length))
                 {
@@ -401,8 +391,7 @@ namespace NumericalData
         public void Print()
         {
             FSharpFunc<string, Unit> PrintFormatLine = ExtraTopLevelOperators.PrintFormatLine<FSharpFunc<string, Unit>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>("%s"));
-            string v = this.SPrint();
-            PrintFormatLine.Invoke(v);
+            PrintFormatLine.Invoke(this.SPrint());
         }
         /// <summary>
         /// Copies the array, so the clone can be mutated independently. This throws if the array is
