@@ -179,11 +179,8 @@ namespace NumericalData
         /// <returns>Сложенная матрица.</returns>
         public static Matrix operator +(Matrix m1, Matrix m2)
         {
-            Func<double, Func<double, double>> operation = item1 => double1 => item1 + double1;
-            // The tuple only names the operands. They reach MatrMatrOp unchanged and in the same
-            // order.
-            var (matr1, matr2) = new Tuple<Matrix, Matrix>(m1, m2);
-            return MatrMatrOp(operation, matr1, matr2);
+            Func<double, Func<double, double>> operation = x => y => x + y;
+            return MatrMatrOp(operation, m1, m2);
         }
         /// <summary>
         /// Перегрузка оператора вычитания матриц.
@@ -193,9 +190,8 @@ namespace NumericalData
         /// <returns>Вычтенная матрица.</returns>
         public static Matrix operator -(Matrix m1, Matrix m2)
         {
-            Func<double, Func<double, double>> operation = item1 => double1 => item1 - double1;
-            var (matr1, matr2) = new Tuple<Matrix, Matrix>(m1, m2);
-            return MatrMatrOp(operation, matr1, matr2);
+            Func<double, Func<double, double>> operation = x => y => x - y;
+            return MatrMatrOp(operation, m1, m2);
         }
         /// <summary>
         /// Над каждым элементом массива матрицы выполняет одну из
@@ -237,20 +233,20 @@ namespace NumericalData
             // NaN, or very close to zero, passes and yields NaN or infinite elements.
             if (c == 0)
                 throw new MatrixDivisionByZeroException();
-            return DoubleBinOp(item1 => double1 => item1 / double1, m, c);
+            return DoubleBinOp(x => y => x / y, m, c);
         }
         /// <summary>
         /// Перегрузка оператора умнощения матрицы на число.
         /// </summary>
         /// <param name="m">Матрица.</param>
         /// <param name="c">Число.</param>
-        public static Matrix operator *(Matrix m, double c) => DoubleBinOp(item1 => double1 => item1 * double1, m, c);
+        public static Matrix operator *(Matrix m, double c) => DoubleBinOp(x => y => x * y, m, c);
         /// <summary>
         /// Перегрузка оператора умнощения числа на матрицу.
         /// </summary>
         /// <param name="m">Матрица.</param>
         /// <param name="c">Число.</param>
-        public static Matrix operator *(double c, Matrix m) => DoubleBinOp(item1 => double1 => double1 * item1, m, c);
+        public static Matrix operator *(double c, Matrix m) => DoubleBinOp(x => y => y * x, m, c);
         /// <summary>
         /// Перегрузка оператора присваивания деления матрицы на число.
         /// </summary>
@@ -262,20 +258,20 @@ namespace NumericalData
             // rather than partly divided.
             if (c == 0)
                 throw new MatrixDivisionByZeroException();
-            DoubleOp(item1 => double1 => item1 / double1, m, c);
+            DoubleOp(x => y => x / y, m, c);
         }
         /// <summary>
         /// Перегрузка оператора присваивания умнощения матрицы на число.
         /// </summary>
         /// <param name="m">Матрица.</param>
         /// <param name="c">Число.</param>
-        public static void op_AtMultiply(Matrix m, double c) => DoubleOp(item1 => double1 => item1 * double1, m, c);
+        public static void op_AtMultiply(Matrix m, double c) => DoubleOp(x => y => x * y, m, c);
         /// <summary>
         /// Перегрузка оператора присваивания умнощения матрицы на число.
         /// </summary>
         /// <param name="m">Матрица.</param>
         /// <param name="c">Число.</param>
-        public static void op_AtMultiply(double c, Matrix m) => DoubleOp(item1 => double1 => double1 * item1, m, c);
+        public static void op_AtMultiply(double c, Matrix m) => DoubleOp(x => y => y * x, m, c);
 
         /// <summary>
         /// Доступ к элементу матрицы.
@@ -493,19 +489,19 @@ namespace NumericalData
         /// </summary>
         /// <param name="colIndex">Индекс столбца.</param>
         /// <param name="v">Число.</param>
-        public void AddToColumn(int colIndex, double v) => ChangeColumn(item1 => double1 => item1 + double1, colIndex, v);
+        public void AddToColumn(int colIndex, double v) => ChangeColumn(x => y => x + y, colIndex, v);
         /// <summary>
         /// Вычитает из всех элементов столбца заданное число.
         /// </summary>
         /// <param name="colIndex">Индекс столбца.</param>
         /// <param name="v">Число.</param>
-        public void SubtractFromColumn(int colIndex, double v) => ChangeColumn(item1 => double1 => item1 - double1, colIndex, v);
+        public void SubtractFromColumn(int colIndex, double v) => ChangeColumn(x => y => x - y, colIndex, v);
         /// <summary>
         /// Умножает все элементы столбца на заданное число.
         /// </summary>
         /// <param name="colIndex">Индекс столбца.</param>
         /// <param name="v">Число.</param>
-        public void MultiplyColumn(int colIndex, double v) => ChangeColumn(item1 => double1 => item1 * double1, colIndex, v);
+        public void MultiplyColumn(int colIndex, double v) => ChangeColumn(x => y => x * y, colIndex, v);
         /// <summary>
         /// Делит все елементы столбца на заданное число.
         /// </summary>
@@ -519,26 +515,26 @@ namespace NumericalData
             {
                 throw new MatrixColumnDivisionByZeroException();
             }
-            ChangeColumn(item1 => double1 => item1 / double1, colIndex, v);
+            ChangeColumn(x => y => x / y, colIndex, v);
         }
         /// <summary>
         /// Добавляет ко всем элементам строки заданное число.
         /// </summary>
         /// <param name="rowIndex">Индекс строки.</param>
         /// <param name="v">Число.</param>
-        public void AddToRow(int rowIndex, double v) => ChangeRow<Vector>(item1 => double1 => m_vecs[rowIndex] += double1, rowIndex, v);
+        public void AddToRow(int rowIndex, double v) => ChangeRow<Vector>(x => y => m_vecs[rowIndex] += y, rowIndex, v);
         /// <summary>
         /// Вычитает из всех элементов строки заданное число.
         /// </summary>
         /// <param name="rowIndex">Индекс строки.</param>
         /// <param name="v">Число.</param>
-        public void SubtractFromRow(int rowIndex, double v) => ChangeRow<Vector>(item1 => double1 => m_vecs[rowIndex] -= double1, rowIndex, v);
+        public void SubtractFromRow(int rowIndex, double v) => ChangeRow<Vector>(x => y => m_vecs[rowIndex] -= y, rowIndex, v);
         /// <summary>
         /// Умножает все элементы строки на заднное число.
         /// </summary>
         /// <param name="rowIndex">Индекс строки.</param>
         /// <param name="v">Число.</param>
-        public void MultiplyRow(int rowIndex, double v) => ChangeRow<Vector>(item1 => double1 => m_vecs[rowIndex] *= double1, rowIndex, v);
+        public void MultiplyRow(int rowIndex, double v) => ChangeRow<Vector>(x => y => m_vecs[rowIndex] *= y, rowIndex, v);
         /// <summary>
         /// Делит все элементы строки на заданное число.
         /// </summary>
@@ -552,7 +548,7 @@ namespace NumericalData
             {
                 throw new MatrixRowDivisionByZeroException();
             }
-            ChangeRow<Vector>(item1 => double1 => m_vecs[rowIndex] /= double1, rowIndex, v);
+            ChangeRow<Vector>(x => y => m_vecs[rowIndex] /= y, rowIndex, v);
         }
 
         /// <summary>
@@ -597,14 +593,12 @@ namespace NumericalData
 
             try
             {
-                var array = mass;
                 // Throwing is how the loop stops at the first row whose length differs from the
                 // first row's length. The catch below turns that into false.
                 Action<double[]> action = item => { if (pred(item)) throw new Exception(); };
-                var length = array.Length;
 
-                for (var i = 0; i <= length - 1; ++i)
-                    action(array[i]);
+                for (var i = 0; i <= mass.Length - 1; ++i)
+                    action(mass[i]);
 
                 return true;
             }
