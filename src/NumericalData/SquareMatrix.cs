@@ -111,10 +111,7 @@ namespace NumericalData
 
         internal static SquareMatrix MatrMatrOp(FSharpFunc<double, FSharpFunc<double, double>> operation, SquareMatrix m1, SquareMatrix m2)
         {
-            SquareMatrix i = m1;
-            SquareMatrix j = m2;
-
-            return Matrix.MatrMatrOp(operation, i, j).ToSquareMatrix();
+            return Matrix.MatrMatrOp(operation, m1, m2).ToSquareMatrix();
         }
 
 
@@ -123,10 +120,7 @@ namespace NumericalData
         { 
             FSharpFunc<double, FSharpFunc<double, double>> sum = FuncConvert.FromFunc((double a) => FuncConvert.FromFunc((double b) => a + b));
 
-            SquareMatrix i = m1;
-            SquareMatrix j = m2;
-
-            return Matrix.MatrMatrOp(sum, i, j).ToSquareMatrix();        
+            return Matrix.MatrMatrOp(sum, m1, m2).ToSquareMatrix();        
         }
 
         public static SquareMatrix operator -(SquareMatrix m1, SquareMatrix m2)
@@ -134,10 +128,7 @@ namespace NumericalData
 
             FSharpFunc<double, FSharpFunc<double, double>> diff = FuncConvert.FromFunc((double a) => FuncConvert.FromFunc((double b) => a - b));
 
-            SquareMatrix i = m1;
-            SquareMatrix j = m2;
-
-            return Matrix.MatrMatrOp(diff, i, j).ToSquareMatrix();
+            return Matrix.MatrMatrOp(diff, m1, m2).ToSquareMatrix();
         }
 
 
@@ -153,10 +144,7 @@ namespace NumericalData
 
             FSharpFunc<double, FSharpFunc<double, double>> division = FuncConvert.FromFunc((double a) => FuncConvert.FromFunc((double b) => a / b));
 
-            SquareMatrix i = m;
-            double j = c;
-
-            return Matrix.DoubleBinOp(division, i, j).ToSquareMatrix();
+            return Matrix.DoubleBinOp(division, m, c).ToSquareMatrix();
 
         }
 
@@ -164,20 +152,14 @@ namespace NumericalData
         {
             FSharpFunc<double, FSharpFunc<double, double>> multiplication = FuncConvert.FromFunc((double a) => FuncConvert.FromFunc((double b) => a * b));
 
-            SquareMatrix i = m;
-            double j = c;
-
-            return Matrix.DoubleBinOp(multiplication, i, j).ToSquareMatrix();
+            return Matrix.DoubleBinOp(multiplication, m, c).ToSquareMatrix();
         }
 
         public static SquareMatrix operator *(double c, SquareMatrix m)
         {
             FSharpFunc<double, FSharpFunc<double, double>> multiplication = FuncConvert.FromFunc((double a) => FuncConvert.FromFunc((double b) => a * b));
 
-            SquareMatrix i = m;
-            double j = c;
-
-            return Matrix.DoubleBinOp(multiplication, i, j).ToSquareMatrix();
+            return Matrix.DoubleBinOp(multiplication, m, c).ToSquareMatrix();
         }
 
 
@@ -194,10 +176,7 @@ namespace NumericalData
 
             FSharpFunc<double, FSharpFunc<double, double>> division = FuncConvert.FromFunc((double a) => FuncConvert.FromFunc((double b) => a / b));
 
-            SquareMatrix i = m;
-            double j = c;
-
-            Matrix.DoubleOp(division, i, j);
+            Matrix.DoubleOp(division, m, c);
 
         }
 
@@ -205,20 +184,14 @@ namespace NumericalData
         {
             FSharpFunc<double, FSharpFunc<double, double>> multiplication = FuncConvert.FromFunc((double a) => FuncConvert.FromFunc((double b) => a * b));
 
-            SquareMatrix i = m;
-            double j = c;
-
-            Matrix.DoubleOp(multiplication, i, j);
+            Matrix.DoubleOp(multiplication, m, c);
         }
 
         public static void op_AtMultiply(double c, SquareMatrix m)
         {
             FSharpFunc<double, FSharpFunc<double, double>> multiplication = FuncConvert.FromFunc((double a) => FuncConvert.FromFunc((double b) => a * b));
 
-            SquareMatrix i = m;
-            double j = c;
-
-            Matrix.DoubleOp(multiplication, i, j);
+            Matrix.DoubleOp(multiplication, m, c);
         }
 
 
