@@ -10,15 +10,15 @@ namespace NumericalData
     using System.Threading;
 
     [Serializable]
-    public class MatrixGenerators<a> where a : Matrix, new()
+    public class MatrixGenerators<TMatrix> where TMatrix : Matrix, new()
     {
         /// <summary>
         /// Generation starts at once in the background; the caller cancels it through the returned
         /// source, and exactly one of success, fail or cancel is then invoked.
         /// </summary>
-        public static CancellationTokenSource AsyncMatrixGenerate(int dim, double avg, Func<int, double, a> genMethod, Action<a> asyncSuccess, Action<Exception> asyncFail, Action<OperationCanceledException> asyncCancel)
+        public static CancellationTokenSource AsyncMatrixGenerate(int dim, double avg, Func<int, double, TMatrix> genMethod, Action<TMatrix> asyncSuccess, Action<Exception> asyncFail, Action<OperationCanceledException> asyncCancel)
         {
-            var success = FuncConvert.  FromAction(asyncSuccess);
+            var success = FuncConvert.FromAction(asyncSuccess);
             var fail = FuncConvert.FromAction(asyncFail);
             var cancel = FuncConvert.FromAction(asyncCancel);
 
@@ -31,26 +31,26 @@ namespace NumericalData
 
             // SwitchToThreadPool moves the workflow off the caller's thread before genMethod runs,
             // so the call returns at once.
-            FSharpAsync<a> generateTask = builder
+            FSharpAsync<TMatrix> generateTask = builder
                 .Bind(FSharpAsync.SwitchToThreadPool(), FuncConvert.FromFunc((Unit _) => builder.ReturnFrom(mReturnFunction.Invoke(Tuple.Create(dim, avg)))));
 
-            var cancelogod = new CancellationTokenSource();
+            var tokenSource = new CancellationTokenSource();
             
             // The token is passed so that Cancel on the returned source reaches the workflow;
             // cancellation is only observed between async steps, so a running genMethod is not
             // interrupted, but its result is then dropped and only cancel is called.
-            FSharpAsync.StartWithContinuations(generateTask, success, fail, cancel, FSharpOption<CancellationToken>.Some(cancelogod.Token));
+            FSharpAsync.StartWithContinuations(generateTask, success, fail, cancel, FSharpOption<CancellationToken>.Some(tokenSource.Token));
 
-            return cancelogod;
+            return tokenSource;
             
         }
 
-        internal static a MatrixGenerator(int dim, double avg, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Random, FSharpFunc<double, double>>>> elemGenerator)
+        internal static TMatrix MatrixGenerator(int dim, double avg, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Random, FSharpFunc<double, double>>>> elemGenerator)
         {
             // A new Random is seeded from the clock on every call, so two calls in quick
             // succession can yield identical matrices.
             Random rnd = new Random();
-            a matrToReturn = new a();
+            TMatrix matrToReturn = new TMatrix();
 
             matrToReturn.InnerArray = (from i in Enumerable.Range(0, dim)
                                        select (from j in Enumerable.Range(0, dim)
@@ -61,7 +61,7 @@ namespace NumericalData
 
 
         //Метод создает единичную матрицу
-        public static a IdentityMatrix(int dim)
+        public static TMatrix IdentityMatrix(int dim)
         {
             return MatrixGenerator(dim, 0.0, FuncConvert
                 .FromFunc((int i) => FuncConvert
@@ -71,7 +71,7 @@ namespace NumericalData
             );
         }
 
-        public static a GenerateSimpleMatrix(int dim, double avg)
+        public static TMatrix GenerateSimpleMatrix(int dim, double avg)
         {
             return MatrixGenerator(dim, avg,
                 FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
@@ -80,7 +80,7 @@ namespace NumericalData
                 ))));
         }
 
-        public static a GenerateZeroEnterMatrix(int dim, double avg)
+        public static TMatrix GenerateZeroEnterMatrix(int dim, double avg)
         {
             return MatrixGenerator(dim, avg,
                 FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
@@ -95,7 +95,7 @@ namespace NumericalData
                        })))));
         }
 
-        public static a GenerateZeroEnterOnDiagonalMatrix(int dim, double avg)
+        public static TMatrix GenerateZeroEnterOnDiagonalMatrix(int dim, double avg)
         {
             return MatrixGenerator(dim, avg,
                 FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
@@ -113,7 +113,7 @@ namespace NumericalData
         /// <summary>
         /// Метод для создания диагональной матрицы
         /// </summary>
-        public static a GenerateDiagonalMatrix(int dim, double avg)
+        public static TMatrix GenerateDiagonalMatrix(int dim, double avg)
         {
             return MatrixGenerator(dim, avg,
                 FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
@@ -128,7 +128,7 @@ namespace NumericalData
         }
 
 
-        public static a GeneratePositiveDiagonalMatrix(int dim, double avg)
+        public static TMatrix GeneratePositiveDiagonalMatrix(int dim, double avg)
         {
             return MatrixGenerator(dim, avg,
                 FuncConvert.FromFunc((int i) => FuncConvert.FromFunc((int j) =>
@@ -146,9 +146,9 @@ namespace NumericalData
         /// </summary>
         /// <param name="dim">Размерность матрицы</param>
         /// <param name="avg">Среднеарифметическое на матрице</param>
-        public static a GenerateLinearFreeMatrix(int dim, double avg)
+        public static TMatrix GenerateLinearFreeMatrix(int dim, double avg)
         {
-            a matr = IdentityMatrix(dim); //Создаем единичную матрицу
+            TMatrix matr = IdentityMatrix(dim); //Создаем единичную матрицу
             Random r = new Random(); //Создаем экземпляр класса рандом
 
             // Starting from the identity, each pass adds multiples of the original row i to
@@ -179,9 +179,9 @@ namespace NumericalData
         /// </summary>
         /// <param name="dim">Размерность матрицы</param>
         /// <param name="avg">Среднеарифметическое на матрице</param>
-        public static a GenerateDominanceDiagonalLinearFreeMatrix(int dim, double avg)
+        public static TMatrix GenerateDominanceDiagonalLinearFreeMatrix(int dim, double avg)
         {
-            a matr = IdentityMatrix(dim); //Создаем единичную матрицу
+            TMatrix matr = IdentityMatrix(dim); //Создаем единичную матрицу
             Random r = new Random(); //Создаем экземпляр класса рандом
 
             foreach (var i in Enumerable.Range(0, dim))
@@ -212,7 +212,7 @@ namespace NumericalData
         /// </summary>
         /// <param name="dim">Размерность матрицы</param>
         /// <param name="avg">Среднеарифметическое на матрице</param>
-        public static a GenerateDiagonalDominateMatrix(int dim, double avg)
+        public static TMatrix GenerateDiagonalDominateMatrix(int dim, double avg)
         {
             return MatrixGenerator(dim, avg, FuncConvert.FromFunc((int i) =>
                     FuncConvert.FromFunc((int j) =>
@@ -233,23 +233,23 @@ namespace NumericalData
         }
 
         /// <summary>
-        /// Первый è фиксированный способ генерации невырожденной матрицы 
+        /// Первый и фиксированный способ генерации невырожденной матрицы 
         /// </summary>
-        internal static a GenerateMatrixWithDDBasedOnDistributionArray(double avg, int[] distributionArray)
+        internal static TMatrix GenerateMatrixWithDDBasedOnDistributionArray(double avg, int[] distributionArray)
         {
             int dim = distributionArray.Length;
             Random rnd = new Random();
 
 
-            var matrToReturn = new a();
+            var matrToReturn = new TMatrix();
 
             matrToReturn.InnerArray = (from i in Enumerable.Range(0, dim)
                                        let str = ExtensionMethods.em((from j in Enumerable.Range(0, dim)
                                                                       select rnd.NextDouble() * avg).ToArray())
-                                       let ab = Array.IndexOf(str, str[i])
+                                       let dominantIndex = Array.IndexOf(str, str[i])
                                        select (from k in Enumerable.Range(0, dim)
                                                let q =
-                                (k == ab) ?
+                                (k == dominantIndex) ?
                                 ((from p in Enumerable.Range(0, dim)
                                   select str[p]).Sum() + ((distributionArray[i] >= 0) ? +1 : -1) * distributionArray[i] * avg) :
                                 str[k]
@@ -258,7 +258,7 @@ namespace NumericalData
         }
 
 
-        public static a GenerateMatrixWithImplicitDiagonalDominance(int dim, double avg)
+        public static TMatrix GenerateMatrixWithImplicitDiagonalDominance(int dim, double avg)
         {
             var rnd = new Random();
 
@@ -269,7 +269,7 @@ namespace NumericalData
             return GenerateMatrixWithDDBasedOnDistributionArray(avg, ddListToSum);
         }
 
-        public static a GenerateMatrixWithDiagonalDominance(int dim, double avg)
+        public static TMatrix GenerateMatrixWithDiagonalDominance(int dim, double avg)
         {
             //Вначале заполняем массив количеством резервов
             var ddList = (from i in Enumerable.Range(0, dim)
