@@ -77,11 +77,11 @@ namespace MatrixAndVector
         internal class BeginGenerate<TMatrix> : FSharpFunc<Tuple<int, double, AsyncCallback, object>, IAsyncResult> where TMatrix : Matrix, new()
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Func<int, double, TMatrix> objectArg;
+            public Func<int, double, TMatrix> genMethod;
 
-            internal BeginGenerate(Func<int, double, TMatrix> objectArg)
+            internal BeginGenerate(Func<int, double, TMatrix> genMethod)
             {
-                this.objectArg = objectArg;
+                this.genMethod = genMethod;
             }
 
             public override IAsyncResult Invoke(Tuple<int, double, AsyncCallback, object> tupledArg)
@@ -90,18 +90,18 @@ namespace MatrixAndVector
                 double avg = tupledArg.Item2;
                 AsyncCallback callback = tupledArg.Item3;
                 object state = tupledArg.Item4;
-                return this.objectArg.BeginInvoke(dim, avg, callback, state);
+                return this.genMethod.BeginInvoke(dim, avg, callback, state);
             }
         }
 
         internal class EndGenerate<TMatrix> : FSharpFunc<IAsyncResult, TMatrix> where TMatrix : Matrix, new()
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Func<int, double, TMatrix> objectArg;
+            public Func<int, double, TMatrix> genMethod;
 
-            internal EndGenerate(Func<int, double, TMatrix> objectArg)
+            internal EndGenerate(Func<int, double, TMatrix> genMethod)
             {
-                this.objectArg = objectArg;
+                this.genMethod = genMethod;
             }
 
             /// <summary>
@@ -110,7 +110,7 @@ namespace MatrixAndVector
             /// </summary>
             public override TMatrix Invoke(IAsyncResult result)
             {
-                return this.objectArg.EndInvoke(result);
+                return this.genMethod.EndInvoke(result);
             }
         }
 
