@@ -25,8 +25,7 @@ namespace MaxtrixsAndVectors
         public static double[] en(int length, double maxSum)
         {
             Random ran = new Random(Guid.NewGuid().GetHashCode());
-            double[] arrLOLZ = BuildParts(length, ran, length, maxSum, FSharpList<double>.Empty).ToArray();
-            double[] arr = arrLOLZ;
+            double[] arr = BuildParts(length, ran, length, maxSum, FSharpList<double>.Empty).ToArray();
             return em(arr);
         }
 
